@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class oyunbitir : MonoBehaviour {
+
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	void OnTriggerEnter2D (Collider2D col)
+	{
+		if (col.gameObject.name =="zemin") {
+			print ("girdi");
+			Application.LoadLevel ("skorbord");
+				}
+	}
+		
+}
