@@ -17,7 +17,6 @@ public abstract class GameTest : IDisposable
 		Console.SetError(log);
 		PlayerPrefs.DeleteAll();
 		Time.timeScale = 1;
-		oyunekran.sure = 0;
 		Input.touches = new Touch[0];
 	}
 
@@ -29,6 +28,7 @@ public abstract class GameTest : IDisposable
 	protected static void Load(string scene, int width = 800)
 	{
 		Host.Start(width, 480);
+		oyunekran.sure = 0;
 		if (scene != "menu") Next(scene);
 		Engine.Frame(Host.Step);
 	}
