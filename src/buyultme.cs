@@ -41,6 +41,7 @@ public class buyultme : MonoBehaviour {
 			 gameObject.transform.localScale = new Vector3 (2.0f, 1.9f, 1.087268f);
 			Destroy (col.gameObject);
 			buyudu=true;
+			sure = 8;
 		
 		} 
 	}

@@ -22,9 +22,9 @@ public class drag2d : MonoBehaviour {
 		inputPos = Camera.main.ScreenToWorldPoint (inputPos);
 
 		if(Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
-			PrevPos = CurPos;
-		else
 			PrevPos = inputPos;
+		else
+			PrevPos = CurPos;
 
 		CurPos = inputPos;
 

@@ -68,6 +68,7 @@ public class oyunekran : MonoBehaviour {
 		}
 		if (btn.gameObject.name =="restart") {
 			Application.LoadLevel ("oyunekrani");
+			sure=0;
 				}
 		if (btn.gameObject.name =="pause") {
 			pause.SetActive(false); 
