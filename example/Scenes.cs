@@ -118,7 +118,7 @@ public static class Scenes
 		game.ses1 = Obj("ses1");
 		game.sureText = Label("sureText", "0");
 
-		var uiCamera = Obj("UI Camera");
+		var uiCamera = Obj("UI Camera", 10);
 		uiCamera.AddComponent<Camera>();
 		var viewport = uiCamera.AddComponent<UIViewport>();
 		viewport.topLeft = Obj("sol_ust", -4, 3).transform;

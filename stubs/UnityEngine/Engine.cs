@@ -22,17 +22,16 @@ namespace UnityEngine
 		// Takes the object and its children out of the scene, as a prefab asset that Instantiate clones.
 		public static GameObject Asset(GameObject go)
 		{
-			Remove(go);
-			go.destroyed = false;
+			Remove(go, false);
 			return go;
 		}
 
-		internal static void Remove(GameObject go)
+		internal static void Remove(GameObject go, bool destroy = true)
 		{
 			objects.Remove(go);
-			go.destroyed = true;
+			go.destroyed = destroy;
 			foreach (var child in go.transform.children)
-				Remove(child.gameObject);
+				Remove(child.gameObject, destroy);
 		}
 
 		static bool Live(MonoBehaviour script) => !script.destroyed && !script.gameObject.destroyed && script.gameObject.activeInHierarchy;
