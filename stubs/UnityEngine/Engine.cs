@@ -65,7 +65,7 @@ namespace UnityEngine
 				var (owner, routine, wait) = coroutines[i];
 				wait -= Time.deltaTime;
 				coroutines[i] = (owner, routine, wait);
-				if (wait <= 0 && !owner.gameObject.destroyed)
+				if (wait <= 0 && routine != null && !owner.gameObject.destroyed)
 					Resume(i);
 			}
 			coroutines.RemoveAll(c => c.owner.gameObject.destroyed || c.routine == null);
