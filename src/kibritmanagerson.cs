@@ -299,7 +299,7 @@ public class kibritmanagerson : MonoBehaviour
 
 	void Type7 ()
 	{
-		AltKume = Random.Range (1, 8);
+		AltKume = Random.Range (1, 9);
 		if (AltKume < 8) {
 			GameObject GPrefab = Instantiate (prefab7, new Vector3 (GKibritPoint.transform.position.x, GKibritPoint.transform.position.y, 0), transform.rotation) as GameObject;
 			GPrefab.rigidbody2D.AddForce (Vector3.left * Velocity);
@@ -842,14 +842,14 @@ public class kibritmanagerson : MonoBehaviour
 			
 		}
 		
-		if (oyunekran.sure > 45) {
+		if (oyunekran.sure >= 45) {
 
 			AnaKume = Random.Range (1, 26);
 			Debug.Log ("ana kume " + AnaKume);
 
 
 			if (AnaKume > 12 && AnaKume < 20) {
-				anakumedegistir = Random.Range (1, 6);
+				anakumedegistir = Random.Range (1, 7);
 				
 				if (anakumedegistir == 1) {
 					AnaKume = 9;

@@ -69,11 +69,13 @@ public class oyunekran : MonoBehaviour {
 		if (btn.gameObject.name =="restart") {
 			Application.LoadLevel ("oyunekrani");
 			sure=0;
+			Time.timeScale=1;
 				}
 		if (btn.gameObject.name =="pause") {
 			pause.SetActive(false); 
 			play.SetActive(true); 
 
+			sesAyari = PlayerPrefs.GetInt ("volume");
 			PlayerPrefs.SetInt ("volume",1);
 
 			Time.timeScale=0;
@@ -82,7 +84,7 @@ public class oyunekran : MonoBehaviour {
 			pause.SetActive(true); 
 			play.SetActive(false); 
 
-			PlayerPrefs.SetInt ("volume",0);
+			PlayerPrefs.SetInt ("volume",sesAyari);
 
 			Time.timeScale=1;
 				}
@@ -115,4 +117,5 @@ public class oyunekran : MonoBehaviour {
 	public UILabel sureText;
 
 	public int VolumeReader;
+	int sesAyari;
 }

@@ -34,6 +34,7 @@ public class yandirma : MonoBehaviour {
 			Destroy (GArkaplan.GetComponent<drag2d> ());
 
 			scoreboard.sure = 10;
+			enabled = false;
 					}
 
 	
@@ -49,6 +50,7 @@ public class yandirma : MonoBehaviour {
 	void OnTriggerExit2D (Collider2D col)
 	{
 
+		if (col.gameObject.tag == "pre" || col.gameObject.tag =="pre2" || col.gameObject.tag =="pre3" || col.gameObject.tag =="pre4" || col.gameObject.tag =="pre5" || col.gameObject.tag =="pre6" || col.gameObject.tag =="pre7")
 			i--;
 
 	}

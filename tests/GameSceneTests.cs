@@ -48,8 +48,10 @@ public class GameSceneTests : GameTest
 		Assert.True(oyunekran.sure > clock);
 		Assert.True(Matches.Length > matches);
 
+		Do("click pause");
 		Do("click restart");
 		Assert.Equal("oyunekrani", Application.loadedLevelName);
+		Assert.Equal(1, Time.timeScale);
 		Assert.Empty(Matches);
 		// The old game's last frame may still count.
 		Assert.InRange(oyunekran.sure, 0, Host.Step);
@@ -113,15 +115,17 @@ public class GameSceneTests : GameTest
 		Do("touch yuzuk kibrit(Clone)");
 		Do("touch yuzuk kibrit(Clone)");
 		Do("leave yuzuk kibrit(Clone)");
+		Do("leave yuzuk zemin");
 		Assert.Equal(0, Obj("melek").rigidbody2D.gravityScale);
 		Assert.NotNull(Obj("arkaplancol").GetComponent<drag2d>());
 
 		Do("leave yuzuk kibrit(Clone)");
+		Host.Wait(1);
 		Assert.Equal(new Color(255, 0, 0, 255), Obj("yuzuk_sag").GetComponent<SpriteRenderer>().color);
 		Assert.Equal(new Color(255, 0, 0, 255), Obj("yuzuk_sol").GetComponent<SpriteRenderer>().color);
 		Assert.Equal(3, Obj("melek").rigidbody2D.gravityScale);
 		Assert.Null(Obj("arkaplancol").GetComponent<drag2d>());
-		Assert.Contains("play yanma", Log);
+		Assert.Single(Log.Split('\n'), l => l == "play yanma");
 		Assert.Equal(10, scoreboard.sure);
 	}
 

@@ -95,11 +95,9 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
-		public string tag => gameObject.tag;
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 		public Camera camera => gameObject.camera;
 		public Rigidbody2D rigidbody2D => gameObject.rigidbody2D;
-		public Animation animation => gameObject.animation;
 
 		internal Component CloneTo(GameObject go)
 		{
