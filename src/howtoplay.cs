@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class howtoplay : MonoBehaviour {
 	public GameObject playy;
-	private int GetWidth;
+	private int width;
 	
 
 
@@ -11,40 +11,40 @@ public class howtoplay : MonoBehaviour {
 	/// </summary>
 	void Start () {
 
-	GetWidth = Screen.width;
+	width = Screen.width;
 		
 		
 		// Every range is exclusive, so widths of 478 or less, exactly 620, 700 to 748, exactly 798
 		// and exactly 828 keep the scene's scale.
-		if(GetWidth > 478 && GetWidth < 620)
+		if(width > 478 && width < 620)
 		{
 			Vector3 uzunluk = GameObject.FindGameObjectWithTag ("arkaplan").transform.localScale;
 			uzunluk.x = 1.92f;
 			GameObject.FindGameObjectWithTag ("arkaplan").transform.localScale = uzunluk;
 		}
 		else
-		if(GetWidth > 620 && GetWidth < 700)
+		if(width > 620 && width < 700)
 		{
 			Vector3 uzunluk = GameObject.FindGameObjectWithTag ("arkaplan").transform.localScale;
 			uzunluk.x = 1.7f;
 			GameObject.FindGameObjectWithTag ("arkaplan").transform.localScale = uzunluk;
 		}
 		else
-			if(GetWidth > 748 && GetWidth < 798)
+			if(width > 748 && width < 798)
 		{
 		Vector3 uzunluk = GameObject.FindGameObjectWithTag ("arkaplan").transform.localScale;
 		uzunluk.x = 2.1f;
 		GameObject.FindGameObjectWithTag ("arkaplan").transform.localScale = uzunluk;
 		}
 		else
-			if(GetWidth > 798 && GetWidth < 828)
+			if(width > 798 && width < 828)
 		{
 			Vector3 uzunluk = GameObject.FindGameObjectWithTag ("arkaplan").transform.localScale;
 			uzunluk.x = 2.16f;
 			GameObject.FindGameObjectWithTag ("arkaplan").transform.localScale = uzunluk;
 		}
 		else
-			if(GetWidth > 828 )
+			if(width > 828 )
 		{
 			Vector3 uzunluk = GameObject.FindGameObjectWithTag ("arkaplan").transform.localScale;
 			uzunluk.x = 2.25f;

@@ -4,7 +4,7 @@ public class menu : MonoBehaviour {
 	public GameObject insertcoin;
 	public GameObject on;
 	public GameObject off;
-	private int GetWidth;
+	private int width;
 	public GameObject ses1;
 	public GameObject ses2;
 
@@ -18,32 +18,32 @@ public class menu : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		GetWidth = Screen.width;
-		if(GetWidth >478 && GetWidth<620)
+		width = Screen.width;
+		if(width >478 && width<620)
 		{
 			Vector3 lscale =GameObject.FindGameObjectWithTag("arkaplan").transform.localScale;
 			lscale.x = 1.92f;
 			GameObject.FindGameObjectWithTag("arkaplan").transform.localScale=lscale;
 		}
-		if(GetWidth>620 && GetWidth <700)
+		if(width>620 && width <700)
 		{
 			Vector3 lscale =GameObject.FindGameObjectWithTag("arkaplan").transform.localScale;
 			lscale.x = 1.7f;
 			GameObject.FindGameObjectWithTag("arkaplan").transform.localScale=lscale;
 		}
-		else if(GetWidth>748 && GetWidth <798)
+		else if(width>748 && width <798)
 		{
 			Vector3 lscale =GameObject.FindGameObjectWithTag("arkaplan").transform.localScale;
 			lscale.x = 2.1f;
 			GameObject.FindGameObjectWithTag("arkaplan").transform.localScale=lscale;
 		}
-		else if(GetWidth>798 && GetWidth <828)
+		else if(width>798 && width <828)
 		{
 			Vector3 lscale =GameObject.FindGameObjectWithTag("arkaplan").transform.localScale;
 			lscale.x = 2.16f;
 			GameObject.FindGameObjectWithTag("arkaplan").transform.localScale=lscale;
 		}
-		else if(GetWidth >828)
+		else if(width >828)
 		{
 			Vector3 lscale =GameObject.FindGameObjectWithTag("arkaplan").transform.localScale;
 			lscale.x = 2.25f;

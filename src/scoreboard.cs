@@ -9,7 +9,7 @@ public class scoreboard : MonoBehaviour {
 	public static float sure = 10;
 	public static int sure2 = 10;
 	public GameObject ses1;
-	private int GetWidth;
+	private int width;
 	public GameObject tryButton; 
 	public GameObject on; 
 	public GameObject off; 
@@ -19,32 +19,32 @@ public class scoreboard : MonoBehaviour {
 	public int BestReader;
 	void Start () {
 
-		GetWidth = Screen.width;
-		if(GetWidth >478 && GetWidth<620)
+		width = Screen.width;
+		if(width >478 && width<620)
 		{
 			Vector3 lscale =GameObject.FindGameObjectWithTag("arkaplan").transform.localScale;
 			lscale.x = 1.92f;
 			GameObject.FindGameObjectWithTag("arkaplan").transform.localScale=lscale;
 		}
-		if(GetWidth>620 && GetWidth <700)
+		if(width>620 && width <700)
 		{
 			Vector3 lscale =GameObject.FindGameObjectWithTag("arkaplan").transform.localScale;
 			lscale.x = 1.7f;
 			GameObject.FindGameObjectWithTag("arkaplan").transform.localScale=lscale;
 		}
-		else if(GetWidth>748 && GetWidth <798)
+		else if(width>748 && width <798)
 		{
 			Vector3 lscale =GameObject.FindGameObjectWithTag("arkaplan").transform.localScale;
 			lscale.x = 2.1f;
 			GameObject.FindGameObjectWithTag("arkaplan").transform.localScale=lscale;
 		}
-		else if(GetWidth>798 && GetWidth <828)
+		else if(width>798 && width <828)
 		{
 			Vector3 lscale =GameObject.FindGameObjectWithTag("arkaplan").transform.localScale;
 			lscale.x = 2.16f;
 			GameObject.FindGameObjectWithTag("arkaplan").transform.localScale=lscale;
 		}
-		else if(GetWidth >828)
+		else if(width >828)
 		{
 			Vector3 lscale =GameObject.FindGameObjectWithTag("arkaplan").transform.localScale;
 			lscale.x = 2.25f;
