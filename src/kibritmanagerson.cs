@@ -104,7 +104,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 			Typebir++;
 
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 
@@ -118,7 +118,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 		
@@ -137,7 +137,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 			Typeiki++;
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 		}
 
 		if (AltKume == 8) {
@@ -149,7 +149,7 @@ public class kibritmanagerson : MonoBehaviour
 
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 			Typeiki++;
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -169,7 +169,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 		}
 
 		if (AltKume == 8) {
@@ -184,7 +184,7 @@ public class kibritmanagerson : MonoBehaviour
 				
 
 
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -204,7 +204,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 
@@ -221,7 +221,7 @@ public class kibritmanagerson : MonoBehaviour
 				
 
 
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -240,7 +240,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 		
@@ -256,7 +256,7 @@ public class kibritmanagerson : MonoBehaviour
 				
 				
 
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -275,7 +275,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 
@@ -291,7 +291,7 @@ public class kibritmanagerson : MonoBehaviour
 				
 				
 
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -311,7 +311,7 @@ public class kibritmanagerson : MonoBehaviour
 				
 				
 
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 		
@@ -326,7 +326,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -345,7 +345,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 
@@ -362,7 +362,7 @@ public class kibritmanagerson : MonoBehaviour
 				
 
 
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -381,7 +381,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 		
@@ -396,7 +396,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -416,7 +416,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 
@@ -431,7 +431,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -450,7 +450,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 		
@@ -466,7 +466,7 @@ public class kibritmanagerson : MonoBehaviour
 				
 				
 
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -486,7 +486,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 
@@ -502,7 +502,7 @@ public class kibritmanagerson : MonoBehaviour
 				
 				
 
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -521,7 +521,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 		
@@ -537,7 +537,7 @@ public class kibritmanagerson : MonoBehaviour
 				
 				
 
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -557,7 +557,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 		
@@ -573,7 +573,7 @@ public class kibritmanagerson : MonoBehaviour
 				
 				
 
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -593,7 +593,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 		
@@ -609,7 +609,7 @@ public class kibritmanagerson : MonoBehaviour
 				
 				
 
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -628,7 +628,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 		}
 		
@@ -643,7 +643,7 @@ public class kibritmanagerson : MonoBehaviour
 			GKibritPoint.transform.parent = GPrefab.transform.GetChild (0);
 				
 				
-			SureYirmidenKucukMu ();
+			SonrakiAnaKumeyiSec ();
 				
 				
 		}
@@ -801,7 +801,7 @@ public class kibritmanagerson : MonoBehaviour
 
 
 
-	void SureYirmidenKucukMu ()
+	void SonrakiAnaKumeyiSec ()
 	{
 		if (oyunekran.sure < 18) {
 			
